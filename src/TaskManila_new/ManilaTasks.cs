@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using Microsoft.WindowsMobile.PocketOutlook;
 using System.Windows.Forms;
-using TaskManila.Properties;
+using TasksManila.Properties;
 using Microsoft.Win32;
 using MichyPrima.ManilaDotNetSDK;
 namespace TaskManila_new
@@ -66,6 +66,7 @@ private bool isPortrait(int orientation) {
 		private void Form1_Load(object sender, EventArgs e)
 		{
 			refresh();
+			ManilaTasks_Resize(this, EventArgs.Empty);
 
 		}
 public void refresh(){

@@ -111,8 +111,8 @@ namespace TasksManila
 			{
 				return false;
 			}
-			// Both bounds are exclusive, so a task due exactly on dueSince or dueTo is dropped.
-			if ((task.due <= filter.dueSince) || (task.due >= filter.dueTo))
+			// dueSince is exclusive and dueTo inclusive, so a task due exactly on dueTo is kept.
+			if ((task.due <= filter.dueSince) || (task.due > filter.dueTo))
 			{
 				return false;
 			}
@@ -149,8 +149,11 @@ namespace TasksManila
 		public void DeleteTask(int id)
 		{
 			OutlookSession os = new OutlookSession();
-			os.Tasks.Items[tasks[id].id_outlook].Delete();
+			int id_outlook = tasks[id].id_outlook;
+			os.Tasks.Items[id_outlook].Delete();
 			tasks.Remove(GetTaskById(tasks[id].id));
+			// The later items move down one position in the store.
+			foreach (mTask i in tasks) if (i.id_outlook > id_outlook) i.id_outlook--;
 			Count--;
 			os.Dispose();
 		}
@@ -198,8 +201,8 @@ namespace TasksManila
 			if (way == SORTWAY.due) tasks.Sort(this.CompareByDue);
 			if (way == SORTWAY.start) tasks.Sort(this.CompareByStart);
 			
-			// The comparers give ascending order, so asc turns that order around.
-			if (asc) tasks.Reverse();
+			// The comparers give ascending order, so descending turns that order around.
+			if (!asc) tasks.Reverse();
 		}
 
 		//sort task seperatly
@@ -253,9 +256,7 @@ namespace TasksManila
 			t.Subject = changes.Subject;
 			t.DueDate = changes.DueDate;
 			t.StartDate = changes.StartDate;
-			t.Categories = changes.Categories;
-			t.Complete = changes.Complete;
-			t.Importance = changes.Importance;
+			// Completion, importance and categories are not in the dialog and keep the store's.
 			t.ReminderSet = changes.ReminderSet;
 			t.ReminderTime = changes.ReminderTime;
 

@@ -118,6 +118,7 @@ namespace TasksManila
             lSubject.Text = tt.rm.GetString("String23", tt.ci);
             mCancel.Text = tt.rm.GetString("String3", tt.ci);
             mConfirm.Text = tt.rm.GetString("String2", tt.ci);
+            NewTask_Resize(this, System.EventArgs.Empty);
 		}
 
 		private void NewTask_Resize(object sender, System.EventArgs e)

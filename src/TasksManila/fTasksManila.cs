@@ -91,6 +91,7 @@ namespace TasksManila
                     fnt.ShowDialog();
                     fnt.Dispose();
                     tNewTask.Text = "";
+                    fillList();
                 }
             }
         }
@@ -111,10 +112,9 @@ namespace TasksManila
                 item.YIndex = cc;
                 klc.AddItem(item);
                 item.Checked=core.TaskComplete(cc);
-                // A due date that prints the same as 1/1/1 is treated as unset and shows no due
-                // text. Both sides are formatted with the current culture, so the two strings
-                // compare alike.
-                if (core.GetTask(cc).DueDate.ToShortDateString() != DateTime.Parse("1/1/1", new System.Globalization.CultureInfo("en-US")).ToShortDateString())
+                // The store gives a due date that was never set as a year of 4000 or later, as
+                // fNewTask reads it, and it shows no due text.
+                if (core.GetTask(cc).DueDate.Year < 4000)
                     item.SecondaryText = "Due to: " + core.GetTask(cc).DueDate.ToShortDateString();
                 else
                     item.SecondaryText = "";
@@ -631,8 +631,9 @@ namespace TasksManila
             }
             catch (Exception ce)
             {
-                // Values read before the failure stay checked. These defaults are added alongside
-                // them, so two sort or period items can end up checked at once.
+                // Values read before the failure are cleared, so only the defaults stay checked.
+                msort_due.Checked = msort_start.Checked = msort_importance.Checked = msort_asc.Checked = false;
+                mfilter_today.Checked = mfilter_week.Checked = mfilter_month.Checked = false;
                 msort_status.Checked = true;
                 msort_dsc.Checked = true;
                 mfilter_onlyactive.Checked = false;
@@ -759,6 +760,7 @@ namespace TasksManila
             {
                 SetLocalizedTexts("en");
             }
+            fTasksManila_Resize(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -772,6 +774,7 @@ namespace TasksManila
             fNewTask fnt = new fNewTask(tNewTask.Text);
             fnt.ShowDialog();
             fnt.Dispose();
+            fillList();
         }
 
         private void mEnglish_Click(object sender, EventArgs e)

@@ -1,4 +1,4 @@
-namespace TaskManila.Properties {
+namespace TasksManila.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -56,6 +56,16 @@ namespace TaskManila.Properties {
         internal static System.Drawing.Bitmap frame_deleted {
             get {
                 object obj = ResourceManager.GetObject("frame_deleted", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
+        internal static System.Drawing.Bitmap exclamation {
+            get {
+                object obj = ResourceManager.GetObject("exclamation", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
