@@ -151,7 +151,7 @@ namespace TasksManila.Tests
             Click("msort_due");
             Click("msort_asc");
             Click("mLeft");
-            Assert.Equal(0, Get<MenuItem>("mRight").MenuItems.Count);
+            Assert.Empty(Get<MenuItem>("mRight").MenuItems);
             Assert.False(Get<ManilaNewTextBox>("tNewTask").Enabled);
             Tap(2, 100);
             Tap(0, 100);
