@@ -62,9 +62,14 @@ namespace TasksManila.Tests
 
         protected T Get<T>(string field) { return Get<T>(form, field); }
 
-        /// <summary>Exit's Application.Exit posts a quit message: this loop takes it, so that later dialogs stay open.</summary>
-        protected static void TakeQuitMessage()
+        /// <summary>
+        /// Exit closes the window. Its Application.Exit posts a quit message: the loop here takes it,
+        /// so that later dialogs stay open.
+        /// </summary>
+        protected void ExitWith(string menuItem)
         {
+            Click(menuItem);
+            Assert.True(form.IsDisposed);
             Application.Run(new ApplicationContext());
         }
 

@@ -123,9 +123,7 @@ namespace TasksManila.Tests
             Func<string> shown = Answer("OK");
             Click("menuItem3");
             Assert.Contains("Author", shown());
-            Click("menuItem4");
-            Assert.True(form.IsDisposed);
-            TakeQuitMessage();
+            ExitWith("menuItem4");
         }
     }
 }

@@ -277,9 +277,7 @@ namespace TasksManila.Tests
             Func<string> shown = Answer("OK");
             Click("mAbout");
             Assert.Contains("Version 1.2", shown());
-            Click("mExit");
-            Assert.True(form.IsDisposed);
-            TakeQuitMessage();
+            ExitWith("mExit");
         }
     }
 }
