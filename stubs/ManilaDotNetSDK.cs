@@ -94,6 +94,7 @@ namespace MichyPrima.ManilaDotNetSDK
             item.Parent = this;
             items.Add(item);
             AutoScrollMinSize = new Size(0, AutoScrollMinSize.Height + item.Height);
+            Invalidate();
         }
 
         public void Clear()
@@ -101,6 +102,7 @@ namespace MichyPrima.ManilaDotNetSDK
             items.Clear();
             pressed = null;
             AutoScrollMinSize = Size.Empty;
+            Invalidate();
         }
 
         /// <summary>Gives each item its bounds on the scrolled list and returns the one at y.</summary>

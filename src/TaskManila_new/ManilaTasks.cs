@@ -259,11 +259,11 @@ public void delej(object Sender,bool Checked){
 			// Resize can fire before the constructor has created klc. initialized holds the layout
 			// back until then.
 			if(initialized){
-			NovyUkol.Width=this.Width-bNovyUkol.Width-40;
+			NovyUkol.Width=this.ClientSize.Width-bNovyUkol.Width-40;
 			bNovyUkol.Left=NovyUkol.Width+30;
 			klc.Top=manilaHeader1.Height+NovyUkol.Height+10;
-			klc.Width=this.Width;
-			klc.Height=this.Height-klc.Top;}
+			klc.Width=this.ClientSize.Width;
+			klc.Height=this.ClientSize.Height-klc.Top;}
 		}
 		void menuItem3_Click(object sender, EventArgs e)
 		{

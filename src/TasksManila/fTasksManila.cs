@@ -408,17 +408,17 @@ namespace TasksManila
             // layout code from running then.
             if (initialized)
             {
-                // The text box width leaves room for the button plus margins. For example, on a
-                // form 240 wide with a 60 wide button, the box is 140 wide and the button starts
+                // The text box width leaves room for the button plus margins. For example, with a
+                // client area 240 wide and a 60 wide button, the box is 140 wide and the button starts
                 // at 170.
-                tNewTask.Width = this.Width - bNewTask.Width - 40;
+                tNewTask.Width = this.ClientSize.Width - bNewTask.Width - 40;
                 tNewTask.Top = Header.Top + Header.Height + 4;
                 bNewTask.Left = tNewTask.Width + 30;
                 bNewTask.Top = Header.Top + Header.Height + 2;
  
                 klc.Top = tNewTask.Top + tNewTask.Height + 5;
-                klc.Width = this.Width;
-                klc.Height = this.Height - klc.Top;
+                klc.Width = this.ClientSize.Width;
+                klc.Height = this.ClientSize.Height - klc.Top;
                 fillList();
             }
         }

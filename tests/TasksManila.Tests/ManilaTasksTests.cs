@@ -25,7 +25,9 @@ namespace TasksManila.Tests
             AddTask("a");
             Open();
             Assert.Equal(new[] { "a", "b" }, Rows());
-            Assert.Equal(form.Width, Get<KListControl>("klc").Width);
+            KListControl klc = Get<KListControl>("klc");
+            Assert.Equal(form.ClientSize.Width, klc.Right);
+            Assert.Equal(form.ClientSize.Height, klc.Bottom);
             AddTask("c");
             typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
             Assert.Equal(new[] { "a", "b", "c" }, Rows());

@@ -39,9 +39,9 @@ namespace TasksManila.Tests
         {
             Open();
             KListControl klc = Get<KListControl>("klc");
-            Assert.Equal(form.Width, klc.Width);
-            Assert.Equal(form.Height - klc.Top, klc.Height);
-            form.Size = new Size(400, 240);
+            Assert.Equal(form.ClientSize.Width, klc.Right);
+            Assert.Equal(form.ClientSize.Height, klc.Bottom);
+            form.ClientSize = new Size(400, 240);
             Assert.Equal(400, klc.Width);
 
             using (fNewTask dialog = new fNewTask("x"))
