@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 
 namespace Microsoft.WindowsMobile.PocketOutlook
@@ -64,7 +65,8 @@ namespace Microsoft.WindowsMobile.PocketOutlook
         /// <summary>A stable sort of this view by the named property.</summary>
         public void Sort(string property, bool descending)
         {
-            Func<Task, object> key = t => typeof(Task).GetProperty(property).GetValue(t, null);
+            PropertyInfo info = typeof(Task).GetProperty(property);
+            Func<Task, object> key = t => info.GetValue(t, null);
             view = (descending ? view.OrderByDescending(key) : view.OrderBy(key)).ToList();
         }
     }
