@@ -24,6 +24,7 @@ void getMySettings(){
 	RegistryKey myKey=Registry.CurrentUser.OpenSubKey(@"Software\TasksManila");
 	if(myKey!=null){
 	x=(int)myKey.GetValue("Sort by");
+	myKey.Close();
 	}
 	if(x==0){sort_due.Checked=true;
 	return;
@@ -246,10 +247,18 @@ public void delej(object Sender,bool Checked){
 		}
 	
 		/// <summary>
-		/// This reloads whenever the form regains focus, so changes made elsewhere show up.
+		/// This reloads whenever the form regains focus, so changes made elsewhere show up. The
+		/// marks in delete mode are list positions, which such a change can move, so the mode ends
+		/// first.
 		/// </summary>
 		void ManilaTasks_Activated(object sender, EventArgs e)
 		{
+			if(deleting){
+			NovyUkol.Enabled=true;
+			bNovyUkol.Enabled=true;
+			menuItem2.Enabled=true;
+			menuItem1.Text="Delete";
+			deleting=false;}
 			refresh();
 		}
 		
@@ -340,6 +349,7 @@ Application.Exit();
 			}
 			else if(sort_subject.Checked){x=4;}
 			myKey.SetValue("Sort by",x);
+			myKey.Close();
 		}
 		protected override void Dispose(bool disposing)
 		{

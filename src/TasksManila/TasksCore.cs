@@ -48,7 +48,7 @@ namespace TasksManila
             filter.dueTo = DateTime.Parse("12/31/9999", new CultureInfo("en-US"));
             filter.categories = "";
             filter.uncomplete = false;
-            filter.dueSince = DateTime.Parse("1/1/1", new CultureInfo("en-US"));
+            filter.dueSince = DateTime.Parse("1/1/0001", new CultureInfo("en-US"));
 
 			Refresh();
 		}
@@ -169,8 +169,8 @@ namespace TasksManila
 		private void AddTask(Task t, int outlookId)
 		{
 			mTask mT = new mTask();
-			// The position the task takes in the list if it passes the filter.
-			mT.id = tasks.Count;
+			// One above the highest id in the list, so that no two tasks share an id after a delete.
+			mT.id = tasks.Count == 0 ? 0 : tasks.Max(x => x.id) + 1;
 			mT.id_outlook = outlookId;
 			mT.subject = t.Subject;
 			mT.due = t.DueDate;

@@ -553,6 +553,7 @@ namespace TasksManila
             // The culture name, such as "de", is stored. On load it is passed back to CultureInfo
             // and SetLocalizedTexts.
             key.SetValue("Language", tt.ci.ToString());
+            key.Close();
        }
 
         /// <summary>
@@ -641,6 +642,7 @@ namespace TasksManila
                 tt.ci = System.Globalization.CultureInfo.CurrentCulture;
                 SaveSettings();
             }
+            key1.Close();
         }
 
         /// <summary>
@@ -765,7 +767,7 @@ namespace TasksManila
 
         /// <summary>
         /// The text already typed in the box is passed on to the new-task dialog as its starting
-        /// text.
+        /// text, and the box is emptied when the dialog closes.
         /// </summary>
         private void bNewTask_Click(object sender, EventArgs e)
         {
@@ -774,6 +776,7 @@ namespace TasksManila
             fNewTask fnt = new fNewTask(tNewTask.Text);
             fnt.ShowDialog();
             fnt.Dispose();
+            tNewTask.Text = "";
             fillList();
         }
 

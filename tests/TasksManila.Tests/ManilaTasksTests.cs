@@ -28,9 +28,13 @@ namespace TasksManila.Tests
             KListControl klc = Get<KListControl>("klc");
             Assert.Equal(form.ClientSize.Width, klc.Right);
             Assert.Equal(form.ClientSize.Height, klc.Bottom);
+            Click("menuItem1");
+            Tap(0, 100);
             AddTask("c");
             typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
             Assert.Equal(new[] { "a", "b", "c" }, Rows());
+            Assert.Equal("Delete", Get<MenuItem>("menuItem1").Text);
+            Assert.True(Get<ManilaNewTextBox>("NovyUkol").Enabled);
         }
 
         [Fact]

@@ -87,6 +87,7 @@ namespace TasksManila.Tests
                 Get<MenuItem>(d, "mConfirm").PerformClick();
             });
             Click("mNewTask");
+            Assert.Equal("", Get<ManilaNewTextBox>("tNewTask").Text);
             Assert.True(reminderShown);
             Assert.Equal(due, Stored("Dentist").DueDate);
             Assert.True(Stored("Dentist").ReminderSet);
@@ -161,6 +162,22 @@ namespace TasksManila.Tests
             Click("mLeft");
             Assert.Equal(new[] { "C" }, StoredSubjects());
             Assert.Equal(10, Get<MenuItem>("mRight").MenuItems.Count);
+        }
+
+        [Fact]
+        public void ATaskAddedAfterADeleteGetsAnIdOfItsOwn()
+        {
+            AddTask("A");
+            AddTask("B", complete: true);
+            AddTask("C", complete: true);
+            TasksCore core = TasksCore.GetInstance();
+            core.DeleteTask(0);
+            Task d = new Task();
+            d.Subject = "D";
+            core.AddTask(d);
+            core.DeleteTask(2);
+            Assert.Equal(new[] { "B", "C" }, new[] { core.TaskSubject(0), core.TaskSubject(1) }.OrderBy(x => x));
+            Assert.Equal(new[] { "B", "C" }, StoredSubjects());
         }
 
         [Fact]
