@@ -490,10 +490,10 @@ namespace TasksManila
         private void SaveSettings()
         {
 
-            RegistryKey HKLM = Registry.CurrentUser;
-            RegistryKey key = HKLM.OpenSubKey("Software\\TasksManila", true);
+            RegistryKey HKCU = Registry.CurrentUser;
+            RegistryKey key = HKCU.OpenSubKey("Software\\TasksManila", true);
             if (key == null)
-                key = HKLM.CreateSubKey("Software\\TasksManila");
+                key = HKCU.CreateSubKey("Software\\TasksManila");
             int s = 1;
             if (msort_due.Checked)
             {
@@ -562,35 +562,35 @@ namespace TasksManila
         /// </summary>
         private void getMySettings()
         {
-            int key;
-            RegistryKey HKLM = Registry.CurrentUser;
-            RegistryKey key1 = HKLM.OpenSubKey("Software\\TasksManila", true);
-            if (key1 ==null)
+            int value;
+            RegistryKey HKCU = Registry.CurrentUser;
+            RegistryKey key = HKCU.OpenSubKey("Software\\TasksManila", true);
+            if (key ==null)
             { 
                 return;
              }
             try
             {
-                key = (int)key1.GetValue("Sort by");
-                if (key == 0)
+                value = (int)key.GetValue("Sort by");
+                if (value == 0)
                 {
                     msort_due.Checked = true;
                 }
-                else if (key == 1)
+                else if (value == 1)
                 {
                     msort_status.Checked = true;
                 }
-                else if (key == 2)
+                else if (value == 2)
                 {
                     msort_start.Checked = true;
                 }
-                else if (key == 3)
+                else if (value == 3)
                 {
                     msort_importance.Checked = true;
                 }
 
-                key = (int)key1.GetValue("Ascending");
-                if (key == 0)
+                value = (int)key.GetValue("Ascending");
+                if (value == 0)
                 {
                     msort_dsc.Checked = true;
                 }
@@ -599,8 +599,8 @@ namespace TasksManila
                     msort_asc.Checked = true;
                 }
 
-                key = (int)key1.GetValue("Only Active");
-                if (key == 0)
+                value = (int)key.GetValue("Only Active");
+                if (value == 0)
                 {
                     mfilter_onlyactive.Checked = false;
                 }
@@ -609,25 +609,25 @@ namespace TasksManila
                     mfilter_onlyactive.Checked = true;
                 }
 
-                key = (int)key1.GetValue("Period");
-                if (key == 0)
+                value = (int)key.GetValue("Period");
+                if (value == 0)
                 {
                     mfilter_all.Checked = true;
                 }
-                else if (key == 1)
+                else if (value == 1)
                 {
                     mfilter_today.Checked = true;
                 }
-                else if (key == 2)
+                else if (value == 2)
                 {
                     mfilter_week.Checked = true;
                 }
-                else if (key == 3)
+                else if (value == 3)
                 {
                     mfilter_month.Checked = true;
                 }
 
-                string lang = (string)key1.GetValue("Language");
+                string lang = (string)key.GetValue("Language");
                 tt.ci = new System.Globalization.CultureInfo(lang);
             }
             catch (Exception ce)
@@ -642,7 +642,7 @@ namespace TasksManila
                 tt.ci = System.Globalization.CultureInfo.CurrentCulture;
                 SaveSettings();
             }
-            key1.Close();
+            key.Close();
         }
 
         /// <summary>
