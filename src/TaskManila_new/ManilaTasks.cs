@@ -64,7 +64,7 @@ private bool isPortrait(int orientation) {
     return true;
 }
 
-		private void Form1_Load(object sender, EventArgs e)
+		private void ManilaTasks_Load(object sender, EventArgs e)
 		{
 			refresh();
 			ManilaTasks_Resize(this, EventArgs.Empty);
@@ -496,7 +496,7 @@ Application.Exit();
 			this.Menu = this.mainMenu1;
 			this.Name = "ManilaTasks";
 			this.Text = "Manila Tasks";
-			this.Load += new System.EventHandler(this.Form1_Load);
+			this.Load += new System.EventHandler(this.ManilaTasks_Load);
 			this.Activated += new System.EventHandler(this.ManilaTasks_Activated);
 			this.Resize += new System.EventHandler(this.ManilaTasks_Resize);
 			this.ResumeLayout(false);

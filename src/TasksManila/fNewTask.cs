@@ -49,11 +49,11 @@ namespace TasksManila
 			InitializeComponent();
             initialized = true;
 		}
-        public fNewTask(string taks_name)
+        public fNewTask(string task_name)
         {
             InitializeComponent();
             initialized = true;
-            this.tSubject.Text = taks_name;
+            this.tSubject.Text = task_name;
         }
         /// <summary>
         /// Edit path: dates with a year of 4000 or later are treated as "not set" and leave their
@@ -222,7 +222,7 @@ namespace TasksManila
 		/// edge to drop the calendar open. lParam packs x in the low word and y in the high word,
 		/// e.g. x=70, y=13 gives 70 + 13*65536.
 		/// </summary>
-		private void manilaButton1_Click(object sender, System.EventArgs e)
+		private void bSetStart_Click(object sender, System.EventArgs e)
 		{
             this.dtpStart.Enabled = true;
 			this.dtpStart.Focus();
@@ -296,7 +296,7 @@ namespace TasksManila
 		}
 
 		/// <summary>
-		/// Same click simulation as manilaButton1_Click, for the due date picker.
+		/// Same click simulation as bSetStart_Click, for the due date picker.
 		/// </summary>
 		private void bSetDue_Click(object sender, System.EventArgs e)
 		{
@@ -477,7 +477,7 @@ namespace TasksManila
 			this.bSetStart.Size = new System.Drawing.Size(52, 27);
 			this.bSetStart.TabIndex = 2;
 			this.bSetStart.Text = ">>";
-			this.bSetStart.Click += new System.EventHandler(this.manilaButton1_Click);
+			this.bSetStart.Click += new System.EventHandler(this.bSetStart_Click);
 			// 
 			// bSetDue
 			// 
