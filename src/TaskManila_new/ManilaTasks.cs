@@ -106,7 +106,6 @@ public void refresh(){
 		public void KlikNaUkol(object Sender){
 			ManilaPanelCheckBoxItem p=(ManilaPanelCheckBoxItem)Sender;
 			if(deleting){
-				OutlookSession session=new OutlookSession();
 				if(DelList.Contains(p.YIndex)){
 					DelList.Remove(p.YIndex);
 					p.Image=Resources.frame;
@@ -115,14 +114,12 @@ public void refresh(){
 					p.Image = Resources.frame_deleted;
 					
 				}
-				session.Dispose();
 				
 			}
 		}
 public void delej(object Sender,bool Checked){
 			ManilaPanelCheckBoxItem p=(ManilaPanelCheckBoxItem)Sender;
 			OutlookSession session=new OutlookSession();
-			Task tsk=new Task();
 			// This must match the sort in refresh, or p.YIndex would point at a different task.
 			if(sort_due.Checked){
 			session.Tasks.Items.Sort("DueDate",true);}
@@ -134,7 +131,7 @@ public void delej(object Sender,bool Checked){
 			session.Tasks.Items.Sort("Importance",true);
 			}else if(sort_subject.Checked){session.Tasks.Items.Sort("Subject",false);}
 			
-			tsk=session.Tasks.Items[p.YIndex];
+			Task tsk=session.Tasks.Items[p.YIndex];
 			tsk.Complete=Checked;
 			tsk.Update();
 			session.Dispose();
@@ -178,7 +175,7 @@ public void delej(object Sender,bool Checked){
 		/// </summary>
 		void menuItem1_Click(object sender, EventArgs e)
 		{	if(cnt==0)return;
-			ManilaPanelCheckBoxItem box=new ManilaPanelCheckBoxItem();
+			ManilaPanelCheckBoxItem box;
 			// Menu and task entry stay disabled while marking, so the list cannot be rebuilt under
 			// DelList.
 			if(!deleting){

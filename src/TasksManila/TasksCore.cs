@@ -71,7 +71,6 @@ namespace TasksManila
 		public void Refresh()
 		{
 			OutlookSession session = new OutlookSession();
-			mTask t = new mTask();
 			// The filter is applied only while loading, so a SetFilter change takes effect on the
 			// next Refresh.
 			tasks.Clear(); Count = 0;
@@ -250,8 +249,7 @@ namespace TasksManila
 		public void EditTask(int id, Task changes)
 		{
 			OutlookSession os = new OutlookSession();
-			Task t = new Task();
-			t = os.Tasks.Items[tasks[id].id_outlook];
+			Task t = os.Tasks.Items[tasks[id].id_outlook];
 
 			t.Subject = changes.Subject;
 			t.DueDate = changes.DueDate;
@@ -296,8 +294,7 @@ namespace TasksManila
 		public void SetComplete(int id, bool status)
 		{
 			OutlookSession os = new OutlookSession();
-			Task t = new Task();
-			t = os.Tasks.Items[tasks[id].id_outlook];
+			Task t = os.Tasks.Items[tasks[id].id_outlook];
 			// Only the store changes here; the in-memory list keeps the old flag until Refresh.
 			t.Complete = status;
 			t.Update();

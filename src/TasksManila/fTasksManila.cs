@@ -102,7 +102,6 @@ namespace TasksManila
             // rows created below.
             core.Refresh();
             klc.Clear();
-            string Hlp;
             ManilaPanelCheckBoxItem item;
             for (int cc = 0; cc < core.Count; cc++)
             {
@@ -120,8 +119,7 @@ namespace TasksManila
                     item.SecondaryText = "";
                 if (core.GetTask(cc).Categories != "")
                     item.SecondaryText = item.SecondaryText + " Category: " + core.GetTask(cc).Categories;
-                Hlp = core.GetTask(cc).Subject;
-                item.MainText = Hlp;
+                item.MainText = core.GetTask(cc).Subject;
                 item.Image = null;
                 if (core.GetTask(cc).Importance == Importance.High)
                     item.Image = TasksManila.Properties.Resources.exclamation;
@@ -188,7 +186,7 @@ namespace TasksManila
         private void msort_due_Click(object sender, EventArgs e)
         {
             msort_due.Checked = true;
-            msort_importance.Checked = false; ;
+            msort_importance.Checked = false;
             msort_start.Checked = false;
             msort_status.Checked = false;
             Sort();
@@ -198,7 +196,7 @@ namespace TasksManila
         private void msort_start_Click(object sender, EventArgs e)
         {
             msort_due.Checked = false;
-            msort_importance.Checked = false; ;
+            msort_importance.Checked = false;
             msort_start.Checked = true;
             msort_status.Checked = false;
             Sort();
@@ -293,7 +291,7 @@ namespace TasksManila
 
         private void DeleteTasks()
         {
-            ManilaPanelCheckBoxItem item = new ManilaPanelCheckBoxItem();
+            ManilaPanelCheckBoxItem item;
             int cc = 0;
             if (DelList.Count != 0)
             {
@@ -337,7 +335,7 @@ namespace TasksManila
         /// </summary>
         private void StartDeletingMode()
         {
-            ManilaPanelCheckBoxItem item = new ManilaPanelCheckBoxItem();
+            ManilaPanelCheckBoxItem item;
             DelList.Clear();
             for (int cc = 0; cc < core.Count; cc++)
             {
@@ -459,7 +457,7 @@ namespace TasksManila
                 deleting = false;
 
 
-                ManilaPanelCheckBoxItem item = new ManilaPanelCheckBoxItem();
+                ManilaPanelCheckBoxItem item;
                 for (int cc = 0; cc < core.Count; cc++)
                 {
                     item = (ManilaPanelCheckBoxItem)klc[cc];
