@@ -154,22 +154,22 @@ namespace TasksManila
         private void SetFilter()
         {
             //default is all
-            core.SetFilter(mfilter_onlyactive.Checked, new DateTime(1, 1, 1), new DateTime(9999, 12, 31), "");
+            core.SetFilter(mfilter_onlyactive.Checked, DateTime.MinValue, new DateTime(9999, 12, 31), "");
             if (mfilter_all.Checked)
             {
-                core.SetFilter(mfilter_onlyactive.Checked, new DateTime(1, 1, 1), new DateTime(9999, 12, 31), "");
+                core.SetFilter(mfilter_onlyactive.Checked, DateTime.MinValue, new DateTime(9999, 12, 31), "");
             }
             else if (mfilter_month.Checked)
             {
-                core.SetFilter(mfilter_onlyactive.Checked, new DateTime(1, 1, 1), DateTime.Today.AddMonths(1), "");
+                core.SetFilter(mfilter_onlyactive.Checked, DateTime.MinValue, DateTime.Today.AddMonths(1), "");
             }
             else if (mfilter_today.Checked)
             {
-                core.SetFilter(mfilter_onlyactive.Checked, new DateTime(1, 1, 1), DateTime.Today, "");
+                core.SetFilter(mfilter_onlyactive.Checked, DateTime.MinValue, DateTime.Today, "");
             }
             else if (mfilter_week.Checked)
             {
-                core.SetFilter(mfilter_onlyactive.Checked, new DateTime(1, 1, 1), DateTime.Today.AddDays(7), "");
+                core.SetFilter(mfilter_onlyactive.Checked, DateTime.MinValue, DateTime.Today.AddDays(7), "");
             }
         }
 
