@@ -48,7 +48,7 @@ namespace TasksManila
             filter.dueTo = DateTime.Parse("12/31/9999", new CultureInfo("en-US"));
             filter.categories = "";
             filter.uncomplete = false;
-            filter.dueSince = DateTime.Parse("1/1/0001", new CultureInfo("en-US"));
+            filter.dueSince = DateTime.MinValue;
 
 			Refresh();
 		}
